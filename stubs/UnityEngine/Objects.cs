@@ -1,0 +1,138 @@
+// Stand-in for the Unity engine: the objects and components that the game's scripts use, no physics and no rendering.
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        public string name;
+
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        {
+            var source = (GameObject)original;
+            var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
+            copy.components.Clear();
+            foreach (var component in source.components)
+            {
+                var clone = (Component)component.MemberwiseClone();
+                clone.gameObject = copy;
+                copy.components.Add(clone);
+            }
+            copy.transform.position = position;
+            copy.transform.rotation = rotation;
+            return copy;
+        }
+    }
+
+    public class GameObject : Object
+    {
+        internal static List<GameObject> scene = new List<GameObject>();
+        internal List<Component> components = new List<Component>();
+        public string tag = "Untagged";
+
+        // A scene object; a prefab, made by Prefab, is kept out of the scene and only copied.
+        public GameObject(string name) : this(name, true)
+        {
+        }
+
+        GameObject(string name, bool inScene)
+        {
+            this.name = name;
+            AddComponent<Transform>();
+            if (inScene)
+                scene.Add(this);
+        }
+
+        public static GameObject Prefab(string name) => new GameObject(name, false);
+
+        public static GameObject Find(string name) => scene.Find(o => o.name == name);
+
+        public Transform transform => (Transform)components[0];
+
+        public bool activeSelf { get; private set; } = true;
+
+        public void SetActive(bool value) => activeSelf = value;
+
+        public T AddComponent<T>() where T : Component, new()
+        {
+            var component = new T { gameObject = this };
+            components.Add(component);
+            return component;
+        }
+
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
+
+        // Calls the method on each script of this object; tells whether any of them has it.
+        public bool SendMessage(string methodName, params object[] args)
+        {
+            bool received = false;
+            foreach (var behaviour in GetComponents<MonoBehaviour>())
+                received |= behaviour.Call(methodName, args);
+            return received;
+        }
+    }
+
+    public class Component : Object
+    {
+        public GameObject gameObject;
+
+        public Transform transform => gameObject.transform;
+
+        public string tag => gameObject.tag;
+
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
+    }
+
+    public class Transform : Component
+    {
+        public Vector3 position;
+        public Quaternion rotation = Quaternion.identity;
+
+        public Vector3 eulerAngles
+        {
+            get => rotation.eulerAngles;
+            set => rotation = Quaternion.Euler(value.x, value.y, value.z);
+        }
+
+        public Vector3 forward => rotation * Vector3.forward;
+    }
+
+    public class MonoBehaviour : Component
+    {
+        internal bool started;
+
+        internal bool Call(string methodName, params object[] args)
+        {
+            var method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            method?.Invoke(this, BindingFlags.DoNotWrapExceptions, null, args, null);
+            return method != null;
+        }
+    }
+
+    // A body of mass 1: a force changes its velocity, and each frame moves it by its velocity.
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity;
+
+        public void AddForce(Vector3 force) => velocity += force * Time.deltaTime;
+    }
+
+    public class Collider : Component
+    {
+    }
+
+    public class Animator : Component
+    {
+        public Dictionary<string, int> parameters = new Dictionary<string, int>();
+
+        public void SetInteger(string name, int value) => parameters[name] = value;
+    }
+
+    public class Sprite : Object
+    {
+    }
+}
