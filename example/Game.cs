@@ -1,14 +1,15 @@
-// The host's part of Unity: builds the game's scenes with the real scripts, every picture and model a blank placeholder, and runs typed commands.
+// Plays Unity's part: builds the scenes with the real scripts, art left blank, and runs typed commands.
 using System.Collections;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
+using static System.Console;
 
 public static class Game
 {
-    static readonly string[] keys = { "UpArrow", "LeftArrow", "RightArrow", "0", "1", "2" };
+    static readonly string[] keys = "UpArrow LeftArrow RightArrow 0 1 2".Split();
 
     public static void Load()
     {
@@ -20,8 +21,7 @@ public static class Game
     {
         var words = line.Split(' ', System.StringSplitOptions.RemoveEmptyEntries);
         string Word(int i) => i < words.Length ? words[i] : "";
-        var target = GameObject.Find(Word(1));
-        var other = GameObject.Find(Word(2));
+        GameObject target = GameObject.Find(Word(1)), other = GameObject.Find(Word(2));
         switch (Word(0))
         {
             case "press" when keys.Contains(Word(1)):
@@ -31,7 +31,7 @@ public static class Game
                 Input.Release(Word(1));
                 break;
             case "frames" when int.TryParse(Word(1), out int count):
-                for (int i = 0; i < count && !Application.hasQuit; i++)
+                for (int i = 0; i < count; i++)
                     Engine.Step(1 / 60f);
                 break;
             case "click" when target != null && target.SendMessage(Word(2)):
@@ -43,21 +43,13 @@ public static class Game
                 SceneManager.LoadScene(scene);
                 break;
             case "show" when target != null:
-                Show(target);
+                WriteLine($"{target.name} active={target.activeSelf} position={target.transform.position} euler={target.transform.eulerAngles}");
+                foreach (var c in target.GetComponents<Component>().Skip(1))
+                    WriteLine($"  {c.GetType().Name} " + string.Join(" ", c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(f => f.Name + "=" + Format(f.GetValue(c)))));
                 break;
             default:
-                System.Console.WriteLine("unknown command or object: " + line);
+                WriteLine("unknown command or object: " + line);
                 break;
-        }
-    }
-
-    static void Show(GameObject target)
-    {
-        System.Console.WriteLine($"{target.name} active={target.activeSelf} position={target.transform.position} euler={target.transform.eulerAngles}");
-        foreach (var component in target.GetComponents<Component>().Skip(1))
-        {
-            var fields = component.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            System.Console.WriteLine("  " + component.GetType().Name + " " + string.Join(" ", fields.Select(f => f.Name + "=" + Format(f.GetValue(component)))));
         }
     }
 
@@ -125,21 +117,20 @@ public static class Game
         camera.v3Pos = new Vector3(0, 3, -8);
     }
 
-    // The eight characters as prefabs, each showing its lap time on LapTime.
     static GameObject[] Players()
     {
         var lapTime = new GameObject("LapTime").AddComponent<Text>();
         var prefabs = new GameObject[8];
         for (int i = 0; i < 8; i++)
         {
-            prefabs[i] = GameObject.Prefab("Player" + i);
-            prefabs[i].tag = "Player";
-            prefabs[i].AddComponent<Rigidbody>();
-            prefabs[i].AddComponent<Collider>();
-            prefabs[i].AddComponent<Run>();
-            prefabs[i].AddComponent<Animator>();
-            prefabs[i].AddComponent<AnimatorControl>();
-            prefabs[i].AddComponent<TimerStartEnd>().txtTimer = lapTime;
+            var prefab = prefabs[i] = new GameObject("Player" + i, inScene: false);
+            prefab.tag = "Player";
+            prefab.AddComponent<Rigidbody>();
+            prefab.AddComponent<Collider>();
+            prefab.AddComponent<Run>();
+            prefab.AddComponent<Animator>();
+            prefab.AddComponent<AnimatorControl>();
+            prefab.AddComponent<TimerStartEnd>().txtTimer = lapTime;
         }
         return prefabs;
     }

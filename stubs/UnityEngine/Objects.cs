@@ -13,13 +13,8 @@ namespace UnityEngine
         {
             var source = (GameObject)original;
             var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
-            copy.components.Clear();
-            foreach (var component in source.components)
-            {
-                var clone = (Component)component.MemberwiseClone();
-                clone.gameObject = copy;
-                copy.components.Add(clone);
-            }
+            copy.components = source.components.Select(c => (Component)c.MemberwiseClone()).ToList();
+            copy.components.ForEach(c => c.gameObject = copy);
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             return copy;
@@ -32,20 +27,14 @@ namespace UnityEngine
         internal List<Component> components = new List<Component>();
         public string tag = "Untagged";
 
-        // A scene object; a prefab, made by Prefab, is kept out of the scene and only copied.
-        public GameObject(string name) : this(name, true)
-        {
-        }
-
-        GameObject(string name, bool inScene)
+        // A prefab is kept out of the scene: only its copies run.
+        public GameObject(string name, bool inScene = true)
         {
             this.name = name;
             AddComponent<Transform>();
             if (inScene)
                 scene.Add(this);
         }
-
-        public static GameObject Prefab(string name) => new GameObject(name, false);
 
         public static GameObject Find(string name) => scene.Find(o => o.name == name);
 
@@ -66,14 +55,9 @@ namespace UnityEngine
 
         public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
-        // Calls the method on each script of this object; tells whether any of them has it.
-        public bool SendMessage(string methodName, params object[] args)
-        {
-            bool received = false;
-            foreach (var behaviour in GetComponents<MonoBehaviour>())
-                received |= behaviour.Call(methodName, args);
-            return received;
-        }
+        // Tells whether any script had the method.
+        public bool SendMessage(string methodName, params object[] args) =>
+            GetComponents<MonoBehaviour>().Count(b => b.Call(methodName, args)) > 0;
     }
 
     public class Component : Object
@@ -113,7 +97,7 @@ namespace UnityEngine
         }
     }
 
-    // A body of mass 1: a force changes its velocity, and each frame moves it by its velocity.
+    // Mass 1; each frame moves it by its velocity.
     public class Rigidbody : Component
     {
         public Vector3 velocity;

@@ -17,7 +17,7 @@ namespace UnityEngine
         LeftArrow
     }
 
-    // Keys pressed and released between frames: GetKeyDown and GetKeyUp answer true in the first frame after.
+    // Down and up answer true in the first frame after a press or release.
     public static class Input
     {
         static HashSet<string> held = new HashSet<string>(), down = new HashSet<string>(), up = new HashSet<string>();
@@ -69,7 +69,7 @@ namespace UnityEngine
         public static void Quit() => hasQuit = true;
     }
 
-    // The host's side: steps frames and makes colliders meet.
+    // The host's side.
     public static class Engine
     {
         public static void Step(float deltaTime)
@@ -94,7 +94,6 @@ namespace UnityEngine
             }
         }
 
-        // Start, once, on each script of each active object that has not started yet.
         internal static void StartAll()
         {
             MonoBehaviour waiting;
