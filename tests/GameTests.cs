@@ -82,7 +82,7 @@ public class GameTests
     {
         Play("load 2", "press UpArrow", "press RightArrow", "frames 9", "release RightArrow", "press RightArrow", "frames 1", "release UpArrow", "release RightArrow");
         Assert.Equal(358, Find("Glider").transform.eulerAngles.z, 0.01f);
-        Assert.Equal(new Vector3(0, 0, 1 / 60f), Find("Glider").GetComponent<Rigidbody>().velocity);
+        Assert.Equal(new Vector3(0, 0, 10 / 60f), Find("Glider").GetComponent<Rigidbody>().velocity);
     }
 
     [Fact]

@@ -19,7 +19,7 @@ public class PushPlayer : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.UpArrow))
         {
-            rb.AddForce(Vector3.forward);
+            rb.AddForce(transform.forward * iPushForce);
         }
 
         if (Input.GetKeyDown(KeyCode.RightArrow))
