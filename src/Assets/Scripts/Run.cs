@@ -78,13 +78,13 @@ public class Run : MonoBehaviour
         // TILT //
         if (bTiltLeft == true || bTiltRight == true)
         {
-            if (bTiltLeft == true && fTilt <= ((float)iTiltAngle))
+            if (bTiltLeft == true && fTilt <= iTiltAngle)
             {
-                fTilt = fTilt + ((float)iTiltAngle * Time.deltaTime);
+                fTilt = fTilt + iTiltAngle * Time.deltaTime;
             }
-            if (bTiltRight == true && fTilt >= (((float)iTiltAngle) * -1))
+            if (bTiltRight == true && fTilt >= iTiltAngle * -1)
             {
-                fTilt = fTilt - ((float)iTiltAngle * Time.deltaTime);
+                fTilt = fTilt - iTiltAngle * Time.deltaTime;
             }
         }
         else
