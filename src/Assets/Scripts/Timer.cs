@@ -23,8 +23,7 @@ public class Timer : MonoBehaviour
         if (bStart == true)
         {
             fDurationTime = Time.time - fStartTime;
-            int expDisplay = Mathf.FloorToInt(fDurationTime);
-            txtTimer.text = "" + expDisplay;
+            txtTimer.text = "" + Mathf.FloorToInt(fDurationTime);
         }
     }
 }

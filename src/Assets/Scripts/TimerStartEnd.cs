@@ -22,8 +22,7 @@ public class TimerStartEnd : MonoBehaviour
         if (bStart == true)
         {
             fDurationTime = Time.time - fStartTime;
-            int expDisplay = Mathf.FloorToInt(fDurationTime);
-            txtTimer.text = "" + expDisplay;
+            txtTimer.text = "" + Mathf.FloorToInt(fDurationTime);
         }
     }
 
