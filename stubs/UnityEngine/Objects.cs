@@ -9,15 +9,15 @@ namespace UnityEngine
     {
         public string name;
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            var source = (GameObject)original;
+            var source = original as GameObject;
             var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
             copy.components = source.components.Select(c => (Component)c.MemberwiseClone()).ToList();
             copy.components.ForEach(c => c.gameObject = copy);
             copy.transform.position = position;
             copy.transform.rotation = rotation;
-            return copy;
+            return copy as T;
         }
     }
 

@@ -15,7 +15,7 @@ public class SpawnFollow : MonoBehaviour
     void Start()
     {
         iPlayer = PlayerPrefs.GetInt("PlayerSelected");
-        gbPlayer = Instantiate(pfPlayers[iPlayer], spawnPoint.position, spawnPoint.rotation) as GameObject;
+        gbPlayer = Instantiate(pfPlayers[iPlayer], spawnPoint.position, spawnPoint.rotation);
     }
 
     void Update()

@@ -13,7 +13,7 @@ public class SpawnGB : MonoBehaviour
     void Start()
     {
         iPlayer = PlayerPrefs.GetInt("PlayerSelected");
-        gbPlayer = Instantiate(pfPlayers[iPlayer], spawnPoint.position, spawnPoint.rotation) as GameObject;
+        gbPlayer = Instantiate(pfPlayers[iPlayer], spawnPoint.position, spawnPoint.rotation);
     }
 
     void Update()
