@@ -11,6 +11,8 @@ namespace UnityEngine
 
         public static Vector3 forward => new Vector3(0, 0, 1);
 
+        public static Vector3 up => new Vector3(0, 1, 0);
+
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 
         public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1;
@@ -38,7 +40,7 @@ namespace UnityEngine
 
         // Unity's order: z, then x, then y.
         public static Quaternion Euler(float x, float y, float z) =>
-            AngleAxis(y, new Vector3(0, 1, 0)) * AngleAxis(x, new Vector3(1, 0, 0)) * AngleAxis(z, Vector3.forward);
+            AngleAxis(y, Vector3.up) * AngleAxis(x, new Vector3(1, 0, 0)) * AngleAxis(z, Vector3.forward);
 
         public Vector3 eulerAngles => new Vector3(
             Degrees(MathF.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1))),

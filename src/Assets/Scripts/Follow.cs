@@ -15,7 +15,7 @@ public class Follow : MonoBehaviour
 
     void Update()
     {
-        transform.position = objTarget.transform.position + v3Pos.z * objTarget.transform.forward + (new Vector3(0,1f,0) * v3Pos.y);
+        transform.position = objTarget.transform.position + v3Pos.z * objTarget.transform.forward + Vector3.up * v3Pos.y;
         transform.rotation = Quaternion.Lerp(transform.rotation, objTarget.transform.rotation, Time.deltaTime * iSmooth);
     }
 

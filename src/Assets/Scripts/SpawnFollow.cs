@@ -20,7 +20,7 @@ public class SpawnFollow : MonoBehaviour
 
     void Update()
     {
-        transform.position = gbPlayer.transform.position + v3Pos.z * gbPlayer.transform.forward + (new Vector3(0, 1f, 0) * v3Pos.y);
+        transform.position = gbPlayer.transform.position + v3Pos.z * gbPlayer.transform.forward + Vector3.up * v3Pos.y;
         transform.rotation = Quaternion.Lerp(transform.rotation, gbPlayer.transform.rotation, Time.deltaTime * iSmooth);
     }
 }
